@@ -1,0 +1,82 @@
+using System.Collections;
+using System.Collections.Generic;
+using DG.Tweening;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Loops a pulse-and-shake tween on this button while the object is enabled. Each pass builds a new
+/// sequence and waits for its full length before starting the next.
+/// </summary>
+public class VedioButtonAnimation : MonoBehaviour {
+
+    private bool isStartTween;//是否开始动画
+    private RectTransform rect;
+    private Coroutine _corotine;
+    private void OnEnable()
+    {
+        rect = transform.GetComponent<RectTransform>();
+        isStartTween = true;
+        // The handle is kept so OnDisable can stop the loop; re-enabling starts a fresh coroutine.
+        _corotine = StartCoroutine(VedioTweenConutine());
+    }
+
+    private void OnDisable()
+    {
+        if (_corotine!=null)
+        {
+            StopCoroutine(_corotine);
+        }
+    }
+
+    /// <summary>
+    /// 动画协成
+    /// </summary>
+    /// <returns></returns>
+    private  IEnumerator VedioTweenConutine()
+    {
+        while (isStartTween)
+        {
+            // Waiting exactly the sequence duration keeps passes from overlapping on the same
+            // RectTransform.
+            var intervalTime=VedioButtonDoTween();
+            yield return  new WaitForSeconds(intervalTime);
+        }
+    }
+
+
+    /// <summary>
+    /// 视频按钮动画
+    /// </summary>
+    private  float VedioButtonDoTween()
+    {
+        // Total length: 0.5 + 0.2 + 0.05 + 5 × 0.1 + 0.05 + 0.2 + 1.5 = 3.0 seconds per pass.
+        var tweener = DOTween.Sequence();
+        var scale11 = rect.DOScale(1, 0.5f);
+        tweener.Append(scale11);
+        var scale12 = rect.DOScale(1.3f, 0.2f);
+        tweener.Append(scale12);
+        var angle = 5f;
+        // Alternates between +5 and −5 degrees about Z to shake the button, then returns to zero
+        // rotation.
+        var rotate21 = rect.DORotate(Vector3.forward*angle, 0.05f);
+        tweener.Append(rotate21);
+        var rotate22 = rect.DORotate(Vector3.back*angle, 0.1f);
+        tweener.Append(rotate22);
+        var rotate23 = rect.DORotate(Vector3.forward*angle, 0.1f);
+        tweener.Append(rotate23);
+        var rotate24 = rect.DORotate(Vector3.back*angle, 0.1f);
+        tweener.Append(rotate24);
+        var rotate25 = rect.DORotate(Vector3.forward*angle, 0.1f);
+        tweener.Append(rotate25);
+        var rotate26 = rect.DORotate(Vector3.back*angle, 0.1f);
+        tweener.Append(rotate26);
+        var rotate27 = rect.DORotate(Vector3.zero*angle, 0.05f);
+        tweener.Append(rotate27);
+        var scale31 = rect.DOScale(1, 0.2f);
+        tweener.Append(scale31);
+        var scale41 = transform.DOScale(1.0f, 1.5f);
+        tweener.Append(scale41);
+        return tweener.Duration();
+    }
+}
