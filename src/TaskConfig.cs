@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// 任务配置
+/// </summary>
+public class TaskConfig : ScriptableObject
+{
+}
