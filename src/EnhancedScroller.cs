@@ -80,11 +80,11 @@ public class EnhancedScroller : MonoBehaviour, IBeginDragHandler, IEndDragHandle
         int index = 0;
         float offset = Mathf.Abs(posList[index] - val);
 
-        // The search stops one before the last stop, so a drag never snaps to the final entry.
-        for (int i = 1; i < posList.Count-1; i++)
+        // A tie goes to the later stop: the last two stops are both 1, and the last one is a page.
+        for (int i = 1; i < posList.Count; i++)
         {
             float temp = Mathf.Abs(posList[i] - val);
-            if (temp < offset)
+            if (temp <= offset)
             {
                 index = i;
                 offset = temp;
@@ -98,8 +98,8 @@ public class EnhancedScroller : MonoBehaviour, IBeginDragHandler, IEndDragHandle
     }
 
     /// <summary>
-    /// Negative indices are clamped to 0; indices at or past the last stop are rejected with a
-    /// warning and no movement.
+    /// Negative indices are clamped to 0; indices past the last stop are rejected with a warning
+    /// and no movement.
     /// </summary>
     public void pageTo(int index)
     {
@@ -107,7 +107,7 @@ public class EnhancedScroller : MonoBehaviour, IBeginDragHandler, IEndDragHandle
         {
             index = 0;
         }
-        if (index >= 0 && index < posList.Count - 1)
+        if (index >= 0 && index < posList.Count)
         {
             targethorizontal = posList[index];
             isDrag = false;

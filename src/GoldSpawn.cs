@@ -33,7 +33,19 @@ public class GoldSpawn : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-       
+        if (!isPlayGold)
+        {
+            return;
+        }
+        _curTimer += Time.deltaTime;
+        if (_curTimer >= intervalTime)
+        {
+            _curTimer = 0;
+            for (int i = 0; i < numberTimes; i++)
+            {
+                PlayGoldEffect();
+            }
+        }
     }
 
 

@@ -14,6 +14,7 @@ public class UIWindowMount : AbstractUIWindow
 
     public UIWindowMount()
     {
+        _instance = this;
         mWindows=new Dictionary<UIWindowID, NewUIWindow>();
         // Only Main has a prefab path here; switching to an unmounted id missing from this map
         // throws KeyNotFoundException.
