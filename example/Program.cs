@@ -58,8 +58,8 @@ public static class Program
         Say("EnemyHealthGained", $"HP after two hits {healer.curHP}");
         Host.Run(2.05f);
         Say("EnemyHealthGained", $"HP after one cdTime {healer.curHP}");
-        Host.Run(4.1f);
-        Say("EnemyHealthGained", $"HP after two more {healer.curHP} (capped)");
+        Host.Run(12);
+        Say("EnemyHealthGained", $"HP 12 s later {healer.curHP}, capped at its start HP");
 
         var knight = s.SpawnEnemy(3, Vector3.zero);
         for (int i = 0; i < 5; i++) s.Shoot(knight);
