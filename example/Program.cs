@@ -150,8 +150,13 @@ public static class Program
 
         Host.Run(1);
         Say("background", $"texture offset {s.background.material.mainTextureOffset}");
-        Host.Run(1.2f);
-        Say("background", $"texture offset after passing HorMax {s.background.material.mainTextureOffset}");
+        float last;
+        do
+        {
+            last = s.background.material.mainTextureOffset.x;
+            Host.Step();
+        } while (s.background.material.mainTextureOffset.x >= last);
+        Say("background", $"scrolled past HorMax to {last:0.##}, then wrapped to {s.background.material.mainTextureOffset.x:0.##}");
     }
 
     private static void Say(string job, string what)
