@@ -10,23 +10,21 @@ namespace Ads
         /// <summary>Set only by a test's own call.</summary>
         public static bool willReward;
 
-        private static readonly List<(int frame, Action<bool> onClosed)> pending = new List<(int, Action<bool>)>();
+        private static readonly List<Action<bool>> pending = new List<Action<bool>>();
 
         /// <summary>onClosed gets whether the viewer earned the reward.</summary>
         public static void Show(string placement, Action<bool> onClosed)
         {
             Console.WriteLine("[Ads] rewarded video asked for " + placement);
-            pending.Add((StandIn.Host.frame, onClosed));
+            pending.Add(onClosed);
         }
 
+        /// <summary>Called by the host's frame step: answers what was asked before it.</summary>
         internal static void Answer()
         {
-            foreach (var ask in pending.ToArray())
-            {
-                if (ask.frame == StandIn.Host.frame) continue;
-                pending.Remove(ask);
-                ask.onClosed(willReward);
-            }
+            var asked = pending.ToArray();
+            pending.Clear();
+            foreach (var onClosed in asked) onClosed(willReward);
         }
 
         internal static void Reset()
