@@ -13,11 +13,13 @@ public class VedioButtonAnimation : MonoBehaviour {
     private bool isStartTween;//是否开始动画
     private RectTransform rect;
     private Coroutine _corotine;
+    private Sequence _sequence;
     private void OnEnable()
     {
         rect = transform.GetComponent<RectTransform>();
         isStartTween = true;
-        // The handle is kept so OnDisable can stop the loop; re-enabling starts a fresh coroutine.
+        // The handle is kept so OnDisable can stop the loop, and there the running pass is finished;
+        // re-enabling starts a fresh coroutine.
         _corotine = StartCoroutine(VedioTweenConutine());
     }
 
@@ -26,6 +28,10 @@ public class VedioButtonAnimation : MonoBehaviour {
         if (_corotine!=null)
         {
             StopCoroutine(_corotine);
+        }
+        if (_sequence!=null)
+        {
+            _sequence.Kill(true);
         }
     }
 
@@ -51,7 +57,7 @@ public class VedioButtonAnimation : MonoBehaviour {
     private  float VedioButtonDoTween()
     {
         // Total length: 0.5 + 0.2 + 0.05 + 5 × 0.1 + 0.05 + 0.2 + 1.5 = 3.0 seconds per pass.
-        var tweener = DOTween.Sequence();
+        var tweener = _sequence = DOTween.Sequence();
         var scale11 = rect.DOScale(1, 0.5f);
         tweener.Append(scale11);
         var scale12 = rect.DOScale(1.3f, 0.2f);

@@ -105,6 +105,16 @@ namespace DG.Tweening
         }
     }
 
+    public static class TweenExtensions
+    {
+        /// <summary>Stops the tween; with complete, it first jumps to its end state.</summary>
+        public static void Kill(this Tween t, bool complete = false)
+        {
+            if (complete) t.Goto(t.duration);
+            DOTween.tweens.Remove(t);
+        }
+    }
+
     public static class ShortcutExtensions
     {
         public static Tweener DOScale(this Transform target, float endValue, float duration)
