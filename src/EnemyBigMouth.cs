@@ -25,7 +25,7 @@ public class EnemyBigMouth : EnemyProperty
     [Header("吐出病毒的类型")] [HideInInspector]
     public Enemy.HpType hpType = Enemy.HpType.Yellow;
 
-    private float x = 225;
+    private float spawnAngle = 225;
 
     private void OnEnable()
     {
@@ -66,17 +66,17 @@ public class EnemyBigMouth : EnemyProperty
     private void _Spawner(Vector3 pos, GameObject _go, EnemyInfo info, Enemy.EnemyIndex index)
     {
         SceneManager.Instance.AddEnemyNum(1);
-        // x is in degrees; 225 points down-left, and each spawn turns 22.5 degrees further.
-        Vector3 newDir = new Vector3(Mathf.Cos(x * Mathf.PI / 180), Mathf.Sin(x * Mathf.PI / 180), 0);
+        // The angle is in degrees; 225 points down-left, and each spawn turns 22.5 degrees further.
+        Vector3 newDir = new Vector3(Mathf.Cos(spawnAngle * Mathf.PI / 180), Mathf.Sin(spawnAngle * Mathf.PI / 180), 0);
         var _enemyGo = Instantiate(_go, pos, Quaternion.identity);
         _enemyGo.transform.SetParent(Spawner.Instance.virusRootPos);
         _enemyGo.GetComponent<Enemy>().PropertyInitData(info, 0, index, newDir, 0);
-        x += 22.5f;
+        spawnAngle += 22.5f;
         // After 225, 247.5, 270, 292.5 and 315 the angle wraps back to 225, so at most five
         // directions are used.
-        if (x >= 330)
+        if (spawnAngle >= 330)
         {
-            x = 225;
+            spawnAngle = 225;
         }
     }
 }

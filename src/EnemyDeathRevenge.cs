@@ -13,7 +13,7 @@ public class EnemyDeathRevenge : EnemyProperty
     [Header("病毒的分裂次数")] [HideInInspector]
     public int divideNum;
 
-    private float x = 0;
+    private float spawnAngle = 0;
 
     //病毒的颜色类型
     [Header("吐出病毒的类型")] [HideInInspector]
@@ -35,7 +35,7 @@ public class EnemyDeathRevenge : EnemyProperty
     {
         // Random start angle between 0 and 89; each child then turns 72 degrees, so five children
         // spread evenly around a circle.
-        x = UnityEngine.Random.Range(0, 90);
+        spawnAngle = UnityEngine.Random.Range(0, 90);
         for (int i = 0; i < enemyNumList.Count; i++)
         {
             //选取随机的预制体
@@ -49,10 +49,10 @@ public class EnemyDeathRevenge : EnemyProperty
     private void _Spawner(Vector3 pos, GameObject _go, EnemyInfo info, Enemy.EnemyIndex index)
     {
         SceneManager.Instance.AddEnemyNum(1);
-        Vector3 newDir = new Vector3(Mathf.Cos(x * Mathf.PI / 180), Mathf.Sin(x * Mathf.PI / 180), 0);
+        Vector3 newDir = new Vector3(Mathf.Cos(spawnAngle * Mathf.PI / 180), Mathf.Sin(spawnAngle * Mathf.PI / 180), 0);
         var _enemyGo = Instantiate(_go, pos, Quaternion.identity);
         _enemyGo.transform.SetParent(Spawner.Instance.virusRootPos);
         _enemyGo.GetComponent<Enemy>().PropertyInitData(info, 0, index, newDir, 0);
-        x += 72;
+        spawnAngle += 72;
     }
 }

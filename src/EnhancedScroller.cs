@@ -78,16 +78,16 @@ public class EnhancedScroller : MonoBehaviour, IBeginDragHandler, IEndDragHandle
         if (val > 1f) { val = 1f; }
         if (val < 0f) { val = 0f; }
         int index = 0;
-        float offset = Mathf.Abs(posList[index] - val);
+        float minDistance = Mathf.Abs(posList[index] - val);
 
         // A tie goes to the later stop: the last two stops are both 1, and the last one is a page.
         for (int i = 1; i < posList.Count; i++)
         {
-            float temp = Mathf.Abs(posList[i] - val);
-            if (temp <= offset)
+            float distance = Mathf.Abs(posList[i] - val);
+            if (distance <= minDistance)
             {
                 index = i;
-                offset = temp;
+                minDistance = distance;
             }
         }
         SetItemIndex(index);

@@ -57,9 +57,9 @@ public class GoldSpawn : MonoBehaviour
         // Coins start at a random horizontal offset between -3.5 and 3.5 in local space.
         item.transform.localPosition= Vector3.right*UnityEngine.Random.Range(-3.5f,3.5f);
         // DieTimer removes each coin after 3 seconds.
-        var thoDel = item.AddComponent<DieTimer>();
-        thoDel.dieTime = 3f;
-        thoDel.isHide = false;
+        var dieTimer = item.AddComponent<DieTimer>();
+        dieTimer.dieTime = 3f;
+        dieTimer.isHide = false;
         item.SetActive(true);
     }
 

@@ -26,17 +26,17 @@ public class LuckBox : MonoBehaviour
     {
         Init();
         // Events are added on enable and removed on disable so a destroyed box is never called.
-        Player.Instance.ClearScreenEvent += DestorySelf;
+        Player.Instance.ClearScreenEvent += DestroySelf;
         Player.Instance.OnUpdateVelocityEvent += ChangeVelocity;
     }
 
     void OnDisable()
     {
-        Player.Instance.ClearScreenEvent -= DestorySelf; 
+        Player.Instance.ClearScreenEvent -= DestroySelf; 
         Player.Instance.OnUpdateVelocityEvent -= ChangeVelocity;
     }
 
-    void DestorySelf()
+    void DestroySelf()
     {
         Destroy(this.gameObject);
     }

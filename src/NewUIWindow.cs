@@ -7,14 +7,14 @@ public class NewUIWindow : AbstractUIWindow
 
     private static readonly string folder = "prefab/UI/";
 
-    public static GameObject GetPrefable(string path)
+    public static GameObject GetPrefab(string path)
     {
         return Resources.Load<GameObject>(folder+path);
     }
 
     public static NewUIWindow Create(string path)
     {
-        GameObject go = GameObject.Instantiate(GetPrefable(path));
+        GameObject go = GameObject.Instantiate(GetPrefab(path));
         // Created hidden; the window stays invisible until opened.
         go.SetActive(false);
 

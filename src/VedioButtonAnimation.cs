@@ -12,7 +12,7 @@ public class VedioButtonAnimation : MonoBehaviour {
 
     private bool isStartTween;//是否开始动画
     private RectTransform rect;
-    private Coroutine _corotine;
+    private Coroutine _coroutine;
     private Sequence _sequence;
     private void OnEnable()
     {
@@ -20,14 +20,14 @@ public class VedioButtonAnimation : MonoBehaviour {
         isStartTween = true;
         // The handle is kept so OnDisable can stop the loop, and there the running pass is finished;
         // re-enabling starts a fresh coroutine.
-        _corotine = StartCoroutine(VedioTweenConutine());
+        _coroutine = StartCoroutine(VedioTweenCoroutine());
     }
 
     private void OnDisable()
     {
-        if (_corotine!=null)
+        if (_coroutine!=null)
         {
-            StopCoroutine(_corotine);
+            StopCoroutine(_coroutine);
         }
         if (_sequence!=null)
         {
@@ -39,7 +39,7 @@ public class VedioButtonAnimation : MonoBehaviour {
     /// 动画协成
     /// </summary>
     /// <returns></returns>
-    private  IEnumerator VedioTweenConutine()
+    private  IEnumerator VedioTweenCoroutine()
     {
         while (isStartTween)
         {
