@@ -48,7 +48,6 @@ public class EnemyBoss : MonoBehaviour
         GameObject spawnedPrefab = Instantiate(prefab);
         spawnedPrefab.transform.position = spawnPos[0].position;
         Vector3 _nVec3 = new Vector3(UnityEngine.Random.Range(0.1f, 0.3f) * (UnityEngine.Random.Range(0, 2) == 1 ? 1 : -1), -1, 0);
-        _nVec3.z = 0;
 
         // Every spawned enemy uses config entry 1 and index (0, 0); the random direction built
         // above is not passed in.

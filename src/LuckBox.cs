@@ -53,11 +53,8 @@ public class LuckBox : MonoBehaviour
 
 
         //设置速度
-        Vector3 _nVec3 = new Vector3(Random.Range(-0.5f, 0.5f), -1, 0);
         // Horizontal drift between -0.5 and 0.5 with a downward speed of 3 after scaling.
-        _nVec3.z = 0;
-
-        boxVelocity = 3f * _nVec3;
+        boxVelocity = 3f * new Vector3(Random.Range(-0.5f, 0.5f), -1, 0);
 
         // Base velocity is stored so slowdowns can rescale it without losing the original.
         mybody.velocity = boxVelocity * Spawner.Instance.velocityPercent;
@@ -86,7 +83,7 @@ public class LuckBox : MonoBehaviour
             SoundSys.Instance.PlaySoundByType(SoundType.eatBuff);
             // Range upper bound is exclusive, so only 1 to 7 are drawn; None and MaxLenth never
             // come up.
-            int i = Random.Range(1, 8);
+            int i = Random.Range(1, (int)BuffType.MaxLenth);
             BuffType buff = (BuffType)i;
 
             //应用道具
@@ -125,10 +122,6 @@ public class LuckBox : MonoBehaviour
     /// </summary>
      private void ChangeVelocity(bool isChange)
     {
-        if (isChange)
-        {
-
-        }
         Rigidbody mybody = GetComponent<Rigidbody>();
         // Velocity is always reset from the stored base times the current percent, whatever
         // isChange is.

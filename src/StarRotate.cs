@@ -30,7 +30,7 @@ public class StarRotate : MonoBehaviour
     }
 	
 	void Update () {
-        this.transform.Rotate(new Vector3(0,0,1),rotateSpeed*Time.deltaTime);
+        this.transform.Rotate(Vector3.forward,rotateSpeed*Time.deltaTime);
         this.transform.RotateAround(rotateCenter.position,Vector3.forward,revolutionSpeed*Time.deltaTime);
 	    if (isReturn)
 	    {

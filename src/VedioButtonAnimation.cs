@@ -57,32 +57,21 @@ public class VedioButtonAnimation : MonoBehaviour {
     private  float VedioButtonDoTween()
     {
         // Total length: 0.5 + 0.2 + 0.05 + 5 × 0.1 + 0.05 + 0.2 + 1.5 = 3.0 seconds per pass.
-        var tweener = _sequence = DOTween.Sequence();
-        var scale11 = rect.DOScale(1, 0.5f);
-        tweener.Append(scale11);
-        var scale12 = rect.DOScale(1.3f, 0.2f);
-        tweener.Append(scale12);
+        _sequence = DOTween.Sequence();
+        _sequence.Append(rect.DOScale(1, 0.5f));
+        _sequence.Append(rect.DOScale(1.3f, 0.2f));
         var angle = 5f;
         // Alternates between +5 and −5 degrees about Z to shake the button, then returns to zero
         // rotation.
-        var rotate21 = rect.DORotate(Vector3.forward*angle, 0.05f);
-        tweener.Append(rotate21);
-        var rotate22 = rect.DORotate(Vector3.back*angle, 0.1f);
-        tweener.Append(rotate22);
-        var rotate23 = rect.DORotate(Vector3.forward*angle, 0.1f);
-        tweener.Append(rotate23);
-        var rotate24 = rect.DORotate(Vector3.back*angle, 0.1f);
-        tweener.Append(rotate24);
-        var rotate25 = rect.DORotate(Vector3.forward*angle, 0.1f);
-        tweener.Append(rotate25);
-        var rotate26 = rect.DORotate(Vector3.back*angle, 0.1f);
-        tweener.Append(rotate26);
-        var rotate27 = rect.DORotate(Vector3.zero*angle, 0.05f);
-        tweener.Append(rotate27);
-        var scale31 = rect.DOScale(1, 0.2f);
-        tweener.Append(scale31);
-        var scale41 = transform.DOScale(1.0f, 1.5f);
-        tweener.Append(scale41);
-        return tweener.Duration();
+        _sequence.Append(rect.DORotate(Vector3.forward*angle, 0.05f));
+        _sequence.Append(rect.DORotate(Vector3.back*angle, 0.1f));
+        _sequence.Append(rect.DORotate(Vector3.forward*angle, 0.1f));
+        _sequence.Append(rect.DORotate(Vector3.back*angle, 0.1f));
+        _sequence.Append(rect.DORotate(Vector3.forward*angle, 0.1f));
+        _sequence.Append(rect.DORotate(Vector3.back*angle, 0.1f));
+        _sequence.Append(rect.DORotate(Vector3.zero, 0.05f));
+        _sequence.Append(rect.DOScale(1, 0.2f));
+        _sequence.Append(transform.DOScale(1.0f, 1.5f));
+        return _sequence.Duration();
     }
 }
