@@ -1,5 +1,5 @@
-// The start: plays Unity's part for the game's scripts. It builds the scene, runs Launch, presses
-// the play button's switch and steps frames so that each job runs once, printing what it did.
+// Plays Unity's part for the game's scripts. It builds the scene, runs Launch, presses the play
+// button's switch and steps frames so that each script runs once, printing what it did.
 using System;
 using System.Linq;
 using StandIn;
@@ -159,8 +159,8 @@ public static class Program
         Say("background", $"scrolled past HorMax to {last:0.##}, then wrapped to {s.background.material.mainTextureOffset.x:0.##}");
     }
 
-    private static void Say(string job, string what)
+    private static void Say(string script, string what)
     {
-        Console.WriteLine($"{job}: {what}");
+        Console.WriteLine($"{script}: {what}");
     }
 }

@@ -1,5 +1,5 @@
-// The host's part: the game's scene built in code, as the Unity editor's scene, prefabs and config
-// assets would hold it, with inspector values set and blank sprites for art. No game logic.
+// The game's scene built in code, as the Unity editor's scene, prefabs and config assets would
+// hold it, with inspector values set and blank sprites for art. No game logic.
 using System;
 using System.Collections.Generic;
 using StandIn;
